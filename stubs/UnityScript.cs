@@ -22,7 +22,7 @@ namespace UnityScript.Lang
 	public static class UnityRuntimeServices
 	{
 		public static IEnumerator GetEnumerator(object obj) => ((IEnumerable)obj).GetEnumerator();
-		// Only an Array takes a value written back; a transform's children are left as they are.
+		// Only an Array takes a value written back, and this project walks only transforms, so nothing is done.
 		public static void Update(IEnumerator enumerator, object newValue) { }
 		public static object Invoke(object target, string name, object[] args, Type scriptBaseType)
 		{
