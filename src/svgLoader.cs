@@ -10,12 +10,12 @@ public class svgLoader : MonoBehaviour
 
 	private string guiMessage;
 
-	private string url2;
+	private string url;
 
 	public svgLoader()
 	{
 		guiMessage = string.Empty;
-		url2 = string.Empty;
+		url = string.Empty;
 	}
 
 	public virtual void Awake()
@@ -80,7 +80,7 @@ public class svgLoader : MonoBehaviour
 			GameObject.Destroy((UnityEngine.Object)go);
 			i++;
 		}
-		url2 = fileUrl;
+		url = fileUrl;
 		guiMessage = "loading";
 		yield return global::UnityScript.Lang.UnityRuntimeServices.Invoke(importer, "importData", new object[]{fileUrl}, typeof(MonoBehaviour));
 		// The message clears only once the import call's result has been yielded back.
