@@ -54,12 +54,12 @@ public class svgLoader : MonoBehaviour
 		IEnumerator enumerator = global::UnityScript.Lang.UnityRuntimeServices.GetEnumerator(this.transform);
 		while (enumerator.MoveNext())
 		{
-			object transformo = enumerator.Current;
-			if (!(transformo is Transform))
+			object current = enumerator.Current;
+			if (!(current is Transform))
 			{
-				transformo = RuntimeServices.Coerce(transformo, typeof(Transform));
+				current = RuntimeServices.Coerce(current, typeof(Transform));
 			}
-			Transform child = (Transform)transformo;
+			Transform child = (Transform)current;
 			if (child.gameObject.tag == "svg")
 			{
 				toDestroy.Push(child.gameObject);
