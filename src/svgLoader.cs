@@ -20,7 +20,7 @@ public class svgLoader : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		importer = (svgImporter)this.GetComponent(typeof(svgImporter));
+		importer = this.GetComponent(typeof(svgImporter));
 	}
 
 	public virtual void Start()
